@@ -1,0 +1,144 @@
+using System;
+using System.IO;
+using System.Security;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Xml;
+using System.Security.Cryptography.Xml;
+
+
+namespace lantero
+{
+    public static class SignatureValidator
+    {
+        public static bool VerifyXmlByte(byte[] license)
+        {
+            if (license == null)
+            {
+                throw new ArgumentNullException();
+            }
+
+            MemoryStream ms =new MemoryStream();
+            ms.Write(license, 0, license.Length);
+            ms.Position = 0;
+
+            XmlDocument rt = new XmlDocument();
+            rt.XmlResolver = null;
+            rt.PreserveWhitespace = true;
+            rt.Load(ms);
+            ms.Close();
+            ms.Dispose();
+            SignedXml SignedXml = new SignedXml(rt);
+
+            XmlNodeList nodeList = rt.GetElementsByTagName("ds:Signature");
+
+            if (nodeList.Count == 0)
+            {
+                nodeList = rt.GetElementsByTagName("Signature");
+            }
+
+            if (nodeList.Count == 0)
+            {
+                throw new SignatureNotFoundException("Dokument nie jest podpisany elektronicznie!");
+            }
+
+            SignedXml.LoadXml((System.Xml.XmlElement)nodeList[0]);
+            CertDataEx.InitCertData();
+
+            for (int i = 0; i < CertDataEx.CertDataStr.Length; i++)
+            {
+                X509Certificate2 X509Cert = new X509Certificate2(Encoding.UTF8.GetBytes(CertDataEx.CertDataStr[i]));
+                if (SignedXml.CheckSignature(X509Cert, true))
+                    return true;
+            }
+            return false;
+        }
+
+        public static bool VerifyXmlString(string license)
+        {
+            if (license == null)
+            {
+                throw new ArgumentNullException("license");
+            }
+
+            XmlDocument rt = new XmlDocument();
+            rt.XmlResolver = null;
+            rt.PreserveWhitespace = true;
+                rt.LoadXml(license);
+            SignedXml SignedXml = new SignedXml(rt);
+
+            XmlNodeList nodeList = rt.GetElementsByTagName("ds:Signature");
+
+            if (nodeList.Count == 0)
+            {
+                nodeList = rt.GetElementsByTagName("Signature");
+            }
+
+            if (nodeList.Count == 0)
+            {
+                throw new SignatureNotFoundException("Dokument nie jest podpisany elektronicznie!");
+            }
+
+            SignedXml.LoadXml((System.Xml.XmlElement)nodeList[0]);
+            CertDataEx.InitCertData();
+
+            for (int i = 0; i < CertDataEx.CertDataStr.Length; i++)
+            {
+                X509Certificate2 X509Cert = new X509Certificate2(Encoding.UTF8.GetBytes(CertDataEx.CertDataStr[i]));
+                if (SignedXml.CheckSignature(X509Cert, true))
+                    return true;
+            }
+            return false;
+        }
+
+
+        public static bool VerifyXmlFile(string FileName)
+        {
+            if (FileName == null)
+            {
+                throw new ArgumentNullException("FileName");
+            }
+            XmlDocument rt = new XmlDocument();
+            rt.XmlResolver = null;
+            rt.PreserveWhitespace = true;
+
+            using (Stream fileStream = new FileStream(FileName, FileMode.Open, FileAccess.Read))
+            {
+                rt.Load(FileName);
+                fileStream.Close();
+            }
+            SignedXml SignedXml = new SignedXml(rt);
+
+            XmlNodeList nodeList = rt.GetElementsByTagName("ds:Signature");
+
+            if (nodeList.Count == 0)
+            {
+                nodeList = rt.GetElementsByTagName("Signature");
+            }
+
+            if (nodeList.Count == 0)
+            {
+                throw new SignatureNotFoundException("Dokument nie jest podpisany elektronicznie!");
+            }
+
+            SignedXml.LoadXml((System.Xml.XmlElement)nodeList[0]);
+            CertDataEx.InitCertData();
+
+            for (int i = 0; i < CertDataEx.CertDataStr.Length; i++)
+            {
+                X509Certificate2 X509Cert = new X509Certificate2(Encoding.UTF8.GetBytes(CertDataEx.CertDataStr[i]));
+                if (SignedXml.CheckSignature(X509Cert, true))
+                    return true;
+            }
+            return false;
+        }
+
+        private static X509Certificate2 GetCertificate()
+        {
+            return new X509Certificate2(Encoding.UTF8.GetBytes(CertData.GetData()));
+        }
+    }
+
+
+
+}
