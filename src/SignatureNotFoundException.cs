@@ -1,0 +1,12 @@
+using System;
+
+namespace lantero
+{
+    public class SignatureNotFoundException : Exception
+    {
+        public SignatureNotFoundException(string message)
+            : base(message)
+        {
+        }
+    }
+}
