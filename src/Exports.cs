@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.Xml;
-using lantero;
+using System.Xml.Serialization;
 
 namespace lantero
 {
@@ -12,7 +12,6 @@ namespace lantero
         public static void GetLicenseData([MarshalAs(UnmanagedType.BStr)] string fileName, [MarshalAs(UnmanagedType.Interface)] out IOsozEdiLic  instance)
         {
             FixFPU.Invoke();
-            AppDomain currentDomain = AppDomain.CurrentDomain;
             instance = null;
             using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
@@ -20,9 +19,8 @@ namespace lantero
                 {
                     myReader.XmlResolver = null;
                     myReader.ReadToDescendant("licencja");
-                    System.Xml.Serialization.XmlSerializer ser = new System.Xml.Serialization.XmlSerializer(typeof(OsozEdiLic));
-                    object o = ser.Deserialize(myReader);
-                    instance = (lantero.OsozEdiLic)o;
+                    XmlSerializer ser = new XmlSerializer(typeof(OsozEdiLic));
+                    instance = (OsozEdiLic)ser.Deserialize(myReader);
                     myReader.Close();
                 }
                 fileStream.Close();
@@ -34,18 +32,17 @@ namespace lantero
         {
             FixFPU.Invoke();
             instance = null;
-            using (TextReader fileStream = new StringReader(license))
+            using (TextReader stringReader = new StringReader(license))
             {
-                using (XmlTextReader myReader = new XmlTextReader(fileStream))
+                using (XmlTextReader myReader = new XmlTextReader(stringReader))
                 {
                     myReader.XmlResolver = null;
                     myReader.ReadToDescendant("licencja");
-                    System.Xml.Serialization.XmlSerializer ser = new System.Xml.Serialization.XmlSerializer(typeof(OsozEdiLic));
-                    object o = ser.Deserialize(myReader);
-                    instance = (lantero.OsozEdiLic)o;
+                    XmlSerializer ser = new XmlSerializer(typeof(OsozEdiLic));
+                    instance = (OsozEdiLic)ser.Deserialize(myReader);
                     myReader.Close();
                 }
-                fileStream.Close();
+                stringReader.Close();
             }
             FixFPU.Invoke();
         }
@@ -58,7 +55,7 @@ namespace lantero
                 message = "OK";
                 try
                 {
-                    bool res = lantero.SignatureValidator.VerifyXmlString(license);
+                    bool res = SignatureValidator.VerifyXmlString(license);
                     if (!res)
                     {
                         message = "Niepoprawny plik licencji";
@@ -88,11 +85,10 @@ namespace lantero
                 try
                 {
 
-                    byte[] org = new byte[length];
+                    byte[] license = new byte[length];
 
-                    Marshal.Copy(pointer, org, 0, length);
-                    bool res = lantero.SignatureValidator.VerifyXmlByte(org);
-                    org = null;
+                    Marshal.Copy(pointer, license, 0, length);
+                    bool res = SignatureValidator.VerifyXmlByte(license);
 
                     if (!res)
                     {
@@ -119,7 +115,6 @@ namespace lantero
             FixFPU.Invoke();
             try
             {
-                AppDomain currentDomain = AppDomain.CurrentDomain;
                 message = "OK";
                 try
                 {
