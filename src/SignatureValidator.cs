@@ -22,19 +22,19 @@ namespace lantero
             ms.Write(license, 0, license.Length);
             ms.Position = 0;
 
-            XmlDocument rt = new XmlDocument();
-            rt.XmlResolver = null;
-            rt.PreserveWhitespace = true;
-            rt.Load(ms);
+            XmlDocument document = new XmlDocument();
+            document.XmlResolver = null;
+            document.PreserveWhitespace = true;
+            document.Load(ms);
             ms.Close();
             ms.Dispose();
-            SignedXml SignedXml = new SignedXml(rt);
+            SignedXml signedXml = new SignedXml(document);
 
-            XmlNodeList nodeList = rt.GetElementsByTagName("ds:Signature");
+            XmlNodeList nodeList = document.GetElementsByTagName("ds:Signature");
 
             if (nodeList.Count == 0)
             {
-                nodeList = rt.GetElementsByTagName("Signature");
+                nodeList = document.GetElementsByTagName("Signature");
             }
 
             if (nodeList.Count == 0)
@@ -42,13 +42,13 @@ namespace lantero
                 throw new SignatureNotFoundException("Dokument nie jest podpisany elektronicznie!");
             }
 
-            SignedXml.LoadXml((System.Xml.XmlElement)nodeList[0]);
+            signedXml.LoadXml((XmlElement)nodeList[0]);
             CertDataEx.InitCertData();
 
             for (int i = 0; i < CertDataEx.CertDataStr.Length; i++)
             {
-                X509Certificate2 X509Cert = new X509Certificate2(Encoding.UTF8.GetBytes(CertDataEx.CertDataStr[i]));
-                if (SignedXml.CheckSignature(X509Cert, true))
+                X509Certificate2 certificate = new X509Certificate2(Encoding.UTF8.GetBytes(CertDataEx.CertDataStr[i]));
+                if (signedXml.CheckSignature(certificate, true))
                     return true;
             }
             return false;
@@ -61,17 +61,17 @@ namespace lantero
                 throw new ArgumentNullException("license");
             }
 
-            XmlDocument rt = new XmlDocument();
-            rt.XmlResolver = null;
-            rt.PreserveWhitespace = true;
-                rt.LoadXml(license);
-            SignedXml SignedXml = new SignedXml(rt);
+            XmlDocument document = new XmlDocument();
+            document.XmlResolver = null;
+            document.PreserveWhitespace = true;
+            document.LoadXml(license);
+            SignedXml signedXml = new SignedXml(document);
 
-            XmlNodeList nodeList = rt.GetElementsByTagName("ds:Signature");
+            XmlNodeList nodeList = document.GetElementsByTagName("ds:Signature");
 
             if (nodeList.Count == 0)
             {
-                nodeList = rt.GetElementsByTagName("Signature");
+                nodeList = document.GetElementsByTagName("Signature");
             }
 
             if (nodeList.Count == 0)
@@ -79,13 +79,13 @@ namespace lantero
                 throw new SignatureNotFoundException("Dokument nie jest podpisany elektronicznie!");
             }
 
-            SignedXml.LoadXml((System.Xml.XmlElement)nodeList[0]);
+            signedXml.LoadXml((XmlElement)nodeList[0]);
             CertDataEx.InitCertData();
 
             for (int i = 0; i < CertDataEx.CertDataStr.Length; i++)
             {
-                X509Certificate2 X509Cert = new X509Certificate2(Encoding.UTF8.GetBytes(CertDataEx.CertDataStr[i]));
-                if (SignedXml.CheckSignature(X509Cert, true))
+                X509Certificate2 certificate = new X509Certificate2(Encoding.UTF8.GetBytes(CertDataEx.CertDataStr[i]));
+                if (signedXml.CheckSignature(certificate, true))
                     return true;
             }
             return false;
@@ -98,22 +98,22 @@ namespace lantero
             {
                 throw new ArgumentNullException("FileName");
             }
-            XmlDocument rt = new XmlDocument();
-            rt.XmlResolver = null;
-            rt.PreserveWhitespace = true;
+            XmlDocument document = new XmlDocument();
+            document.XmlResolver = null;
+            document.PreserveWhitespace = true;
 
             using (Stream fileStream = new FileStream(FileName, FileMode.Open, FileAccess.Read))
             {
-                rt.Load(FileName);
+                document.Load(FileName);
                 fileStream.Close();
             }
-            SignedXml SignedXml = new SignedXml(rt);
+            SignedXml signedXml = new SignedXml(document);
 
-            XmlNodeList nodeList = rt.GetElementsByTagName("ds:Signature");
+            XmlNodeList nodeList = document.GetElementsByTagName("ds:Signature");
 
             if (nodeList.Count == 0)
             {
-                nodeList = rt.GetElementsByTagName("Signature");
+                nodeList = document.GetElementsByTagName("Signature");
             }
 
             if (nodeList.Count == 0)
@@ -121,13 +121,13 @@ namespace lantero
                 throw new SignatureNotFoundException("Dokument nie jest podpisany elektronicznie!");
             }
 
-            SignedXml.LoadXml((System.Xml.XmlElement)nodeList[0]);
+            signedXml.LoadXml((XmlElement)nodeList[0]);
             CertDataEx.InitCertData();
 
             for (int i = 0; i < CertDataEx.CertDataStr.Length; i++)
             {
-                X509Certificate2 X509Cert = new X509Certificate2(Encoding.UTF8.GetBytes(CertDataEx.CertDataStr[i]));
-                if (SignedXml.CheckSignature(X509Cert, true))
+                X509Certificate2 certificate = new X509Certificate2(Encoding.UTF8.GetBytes(CertDataEx.CertDataStr[i]));
+                if (signedXml.CheckSignature(certificate, true))
                     return true;
             }
             return false;
