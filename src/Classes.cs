@@ -409,9 +409,9 @@ namespace lantero
             throw new Exception("Klasa nie może być w ten sposób tworzona");
         }
 
-        public OpcjeLicencji(OsozEdiLic r)
+        public OpcjeLicencji(OsozEdiLic licencja)
         {
-            licencja = r;
+            this.licencja = licencja;
         }
 
         public void Init(int count)
@@ -460,9 +460,9 @@ namespace lantero
             throw new Exception("Klasa nie może być w ten sposób tworzona");
         }
 
-        public ModulyLicencji(OsozEdiLic r)
+        public ModulyLicencji(OsozEdiLic licencja)
         {
-            licencja = r;
+            this.licencja = licencja;
         }
 
         public void Init(int count)
